@@ -10,7 +10,7 @@ field() { echo "$page" | grep -o "id=\"$1\" value=\"[^\"]*" | cut -d'"' -f4; }
 
 # Web page: its scripts load; Save posts back as Saved; a fresh load shows Save.
 setsid make web >/dev/null 2>&1 &
-web=$! site=http://127.0.0.1:8080 url=http://127.0.0.1:8080/WebForm1.aspx
+web=$! site=http://127.0.0.1:8080 url=$site/WebForm1.aspx
 for i in $(seq 60); do page=$(curl -sf $url) && break; sleep 1; done
 got=$(echo "$page" | caption)
 for script in $(echo "$page" | grep -o '/ScriptResource.axd[^"]*'); do

@@ -30,14 +30,14 @@ static class Plugin
                 images.Add((Image)element);
         }
         ((EventHandler)Delegate.CreateDelegate(typeof(EventHandler), page, root.GetAttribute("Loaded")))(page, EventArgs.Empty);
-        string line = "";
+        string folder = Path.GetDirectoryName(args[0]), line = "";
         do
         {
             if (line != "")
                 clicks[line](page.Names[line], new MouseEventArgs());
             foreach (Image image in images)
             {
-                if (!File.Exists(Path.Combine(Path.GetDirectoryName(args[0]), image.Source.OriginalString)))
+                if (!File.Exists(Path.Combine(folder, image.Source.OriginalString)))
                 {
                     Console.Error.WriteLine("missing image: " + image.Source);
                     return 1;
